@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// None comes first, so it is the default value of an unset field.
+/// </summary>
+public enum Alignment
+{
+	None,
+	LeftTop,
+	RightTop,
+	LeftBot,
+	RightBot,
+	MiddleTop,
+    MiddleBot
+}
