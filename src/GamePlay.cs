@@ -416,7 +416,7 @@ public class GamePlay : MonoBehaviour {
 				score.enabled = true;
 				fcontroller.enabled = true;
 				fpinputcontroller.enabled = true;
-				gunhandle.enabled = false;
+				gunhandle.enabled = true;
 				isRedarShowing = false;
 			}
 			if (GUI.Button(new Rect(Screen.width*0.37f,Screen.height*0.35f,Screen.width*0.26f,Screen.height*0.11f),string.Empty,guiSkin.customStyles[2]))

@@ -149,9 +149,7 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			    // Load is a coroutine called directly without StartCoroutine, so its body never
-			    // runs and no activity indicator appears.
-			    Load ();
+			    StartCoroutine(Load ());
 				// Each animal owns four consecutive scene indices starting at 7: fox 7-10, stag
 				// 11-14, and so on up to hippo 27-30.
 				Application.LoadLevel(7);
@@ -160,7 +158,7 @@ public class hunt_choice : MonoBehaviour {
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				  Load ();
+				  StartCoroutine(Load ());
 					Application.LoadLevel(8);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -170,7 +168,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				  Load ();
+				  StartCoroutine(Load ());
 			   	Application.LoadLevel(9);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -180,7 +178,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				  Load ();
+				  StartCoroutine(Load ());
 				   Application.LoadLevel(10);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
@@ -201,14 +199,14 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			    Load ();
+			    StartCoroutine(Load ());
 				Application.LoadLevel(11);
 			}
 			if(stag2==1){
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				Load ();
+				StartCoroutine(Load ());
 					Application.LoadLevel(12);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -218,7 +216,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				Load ();
+				StartCoroutine(Load ());
 			   	Application.LoadLevel(13);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -228,7 +226,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				Load ();
+				StartCoroutine(Load ());
 				 Application.LoadLevel(14);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
@@ -249,14 +247,14 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			    Load ();
+			    StartCoroutine(Load ());
 				Application.LoadLevel(15);
 			}
 			if(wolf2==1){
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				  Load ();
+				  StartCoroutine(Load ());
 					Application.LoadLevel(16);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -266,7 +264,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				  Load ();
+				  StartCoroutine(Load ());
 			   	Application.LoadLevel(17);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -276,7 +274,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				  Load ();
+				  StartCoroutine(Load ());
 				Application.LoadLevel(18);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
@@ -297,14 +295,14 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			    Load ();
+			    StartCoroutine(Load ());
 				Application.LoadLevel(19);
 			}
 			if(boar2==1){
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				  Load ();
+				  StartCoroutine(Load ());
 					Application.LoadLevel(20);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -314,7 +312,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				 Load ();
+				 StartCoroutine(Load ());
 			   	Application.LoadLevel(21);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -324,7 +322,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				 Load ();
+				 StartCoroutine(Load ());
 				Application.LoadLevel(22);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
@@ -345,14 +343,14 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			    Load ();
+			    StartCoroutine(Load ());
 				Application.LoadLevel(23);
 			}
 			if(rhino2==1){
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				   Load ();
+				   StartCoroutine(Load ());
 					Application.LoadLevel(24);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -362,7 +360,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				 Load ();
+				 StartCoroutine(Load ());
 			   	Application.LoadLevel(25);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -372,7 +370,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				  Load ();
+				  StartCoroutine(Load ());
 				Application.LoadLevel(26);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
@@ -393,14 +391,14 @@ public class hunt_choice : MonoBehaviour {
 			if(GUI.Button(new Rect(Screen.width*0.175f, Screen.height*0.25f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[2])){
-			Load ();
+			StartCoroutine(Load ());
 				Application.LoadLevel(27);
 			}
 			if(hipo2==1){
 				if(GUI.Button(new Rect(Screen.width*0.275f, Screen.height*0.64f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[3])){
-				  Load ();
+				  StartCoroutine(Load ());
 					Application.LoadLevel(28);
 				}
 			}else GUI.Button(new Rect(Screen.width*0.285f, Screen.height*0.64f,
@@ -410,7 +408,7 @@ public class hunt_choice : MonoBehaviour {
 			   if(GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[4])){
-				  Load ();
+				  StartCoroutine(Load ());
 			   	Application.LoadLevel(29);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.500f, Screen.height*0.515f,
@@ -420,7 +418,7 @@ public class hunt_choice : MonoBehaviour {
 			  if(GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
 	                       Screen.width*0.1f, Screen.height*0.15f),
 					   "",guiSkin.customStyles[5])){
-				Load ();
+				StartCoroutine(Load ());
 				 Application.LoadLevel(30);
 			 }
 			}else GUI.Button(new Rect(Screen.width*0.675f, Screen.height*0.275f,
