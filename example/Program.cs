@@ -43,8 +43,8 @@ public static class Program {
 			Frames(1);
 		} else if (command == "kill") {
 			// Shooting is not part of this code: the animal nearest the player is taken as shot.
-			Transform player = GameObject.FindGameObjectsWithTag("Player").Single().transform;
-			GameObject animal = GameObject.FindGameObjectsWithTag("Enemy").OrderBy(e => Vector3.Distance(e.transform.position, player.position)).FirstOrDefault();
+			GameObject player = GameObject.FindGameObjectsWithTag("Player").FirstOrDefault();
+			GameObject animal = GameObject.FindGameObjectsWithTag("Enemy").OrderBy(e => Vector3.Distance(e.transform.position, player.transform.position)).FirstOrDefault();
 			if (animal != null) {
 				UnityEngine.Object.Destroy(animal);
 				Console.WriteLine("killed " + animal.name);
