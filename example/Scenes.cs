@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// The engine's scene files are not written: this loader builds each scene's objects and fills the fields that
 /// the inspector would. Scene 0 is the home screen, whose script is not part of this code; 1-6 are the animal
-/// menus; 7-30 the four hunts of each animal. Textures are blank placeholders with names.
+/// menus; 7-30 the four hunts of each animal. Textures and the tick clip (0.1 s) are blank placeholders with names.
 /// </summary>
 public static class Scenes {
 	/// <summary>The menu's camera, for the screen command; null in other scenes.</summary>
@@ -54,7 +54,7 @@ public static class Scenes {
 		play.timer = game.AddComponent<timerClass>();
 		play.timer.guiskin = Skin("timerframe", "time");
 		play.timer.timer = seconds[place];
-		play.timer.tictic = new AudioClip { name = "tick" };
+		play.timer.tictic = new AudioClip { name = "tick", length = 0.1f };
 		game.AddComponent<takeScreenShot>();
 		for (int i = 0; i < animals[place]; i++) {
 			GameObject animal = new GameObject("Animal" + i);

@@ -12,6 +12,10 @@ public class Attack_AI : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
+		// It stands still while the pause, fail or clear screen is up.
+		if(GamePlay.isRedarShowing){
+			return;
+		}
 		if(Vector3.Distance(transform.position, target.position) <= attackDistance){
 			isDrawBloodTexture = true;
 		}else{

@@ -46,7 +46,7 @@ public class GamePlay : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	   if (Input.GetKey("z"))
+	   if (Input.GetKeyDown(KeyCode.Z))
 		{
 			// The factor 5 saves the shot at five times screen resolution. i keeps successive
 			// files from overwriting each other.

@@ -40,9 +40,9 @@ public class timerClass : MonoBehaviour {
 		minutes=(int)myTimer/60;
 		seconds=(int)myTimer%60;
 		
-		// Restarts the tick clip every frame with a random 0.08-0.09s delay, so it sounds only
-		// while time remains.
-		if(myTimer >= 0){
+		// Plays the tick clip again a random 0.08-0.09s after the last one ends, only while time
+		// remains.
+		if(myTimer >= 0 && !GetComponent<AudioSource>().isPlaying){
 			float delay = Random.Range(minDelay,maxDelay);
 			GetComponent<AudioSource>().clip = tictic;
 			GetComponent<AudioSource>().PlayDelayed(delay);

@@ -143,8 +143,9 @@ public class JobTests {
 		Assert.False(game.fcontroller.enabled || game.fpinputcontroller.enabled || game.gunhandle.enabled || game.timer.enabled);
 		Assert.Equal(1, PlayerPrefs.GetInt("level_ads"));
 		float left = timerClass.myTimer;
-		Play("wait 1");
+		Play("wait 17");
 		Assert.Equal(left, timerClass.myTimer);
+		Assert.False(Attack_AI.isDrawBloodTexture);
 		Play("click resume");
 		Assert.True(game.fcontroller.enabled && game.fpinputcontroller.enabled && game.gunhandle.enabled && game.timer.enabled && game.score.enabled);
 		Assert.Equal(1, AudioListener.volume);
@@ -162,8 +163,9 @@ public class JobTests {
 	public void CountdownShowsTheHuntsSecondsAndStopsAtZero() {
 		Program.Start(10);
 		Assert.True(Says("01:15"));
+		Play("wait 0.1");
 		Assert.True(Shows("sound", "tick"));
-		Play("kill", "wait 74.9");
+		Play("kill", "wait 74.8");
 		Assert.True(Says("00:00"));
 		Play("wait 1");
 		Assert.Equal(0, timerClass.myTimer);

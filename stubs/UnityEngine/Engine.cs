@@ -57,6 +57,9 @@ namespace UnityEngine {
 					c.owner.Send(c.method);
 				}
 			}
+			foreach (AudioSource source in objects.SelectMany(o => o.components).OfType<AudioSource>().Where(s => s.sounding)) {
+				Draw("sound", source.clip.name, "", new Rect());
+			}
 			// OnGUI runs twice: an event pass that takes the click, then a repaint pass, whose drawing is kept.
 			int sounds = drawn.Count;
 			Live().ForEach(b => b.Send("OnGUI"));

@@ -73,16 +73,32 @@ namespace UnityEngine {
 		public static float volume = 1;
 	}
 
-	/// <summary>There is no audio device: a played clip is recorded with what the frame draws.</summary>
+	/// <summary>
+	/// There is no audio device: a clip starts after its delay, a new play before then starts the wait over, and
+	/// while it sounds, the volume up, it is recorded with what each frame draws.
+	/// </summary>
 	public class AudioSource : Behaviour {
 		public AudioClip clip;
+		float start;
+		float end;
+
+		/// <summary>True from the play call to the clip's end, the delay included.</summary>
+		public bool isPlaying {
+			get { return Time.time < end; }
+		}
 
 		public void PlayDelayed(float delay) {
-			Engine.Draw("sound", clip.name, "", new Rect());
+			start = Time.time + delay;
+			end = start + clip.length;
+		}
+
+		internal bool sounding {
+			get { return start <= Time.time && isPlaying && AudioListener.volume > 0; }
 		}
 	}
 
 	public class AudioClip : Object {
+		public float length;
 	}
 
 	public static class Random {
