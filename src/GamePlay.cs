@@ -24,7 +24,7 @@ public class GamePlay : MonoBehaviour {
 	public static bool isRedarShowing;
 	public bool indicate=true;
 	public bool isShowingAdd=true;
-	private int i;
+	private int shotNumber;
 	// Use this for initialization
 	void Start () {
 	
@@ -48,10 +48,10 @@ public class GamePlay : MonoBehaviour {
 	void Update () {
 	   if (Input.GetKeyDown(KeyCode.Z))
 		{
-			// The factor 5 saves the shot at five times screen resolution. i keeps successive
+			// The factor 5 saves the shot at five times screen resolution. shotNumber keeps successive
 			// files from overwriting each other.
-			Application.CaptureScreenshot("ScreenShot" + i + ".png", 5);
-			i++;
+			Application.CaptureScreenshot("ScreenShot" + shotNumber + ".png", 5);
+			shotNumber++;
 		}
 		// The list is rebuilt each frame so that enemies which are gone or no longer tagged lower
 		// enemycount.
